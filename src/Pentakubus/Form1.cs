@@ -1,12 +1,95 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Pentakubus
 {
 	public partial class Form1 : Form
 	{
+		// Spielfeld und Zustand
+		#region Felder
+
+		public bool[] Spielfeld = new bool[Welt.Buttonanzahl]; // Index = Schicht * 160 + Zeile * 16 + Spalte
+		public Button[] Buttons = new Button[Welt.Buttonanzahl];
+		public int AnzahlGesetzterFelder;
+		public bool LoesenIstFertig = true;
+		public bool Stop;
+		public int AngezeigteLoesung;
+		public int AnzahlLoesungen;
+		public Node[] LoesungenNode;
+		public List<EineLoesung> Loesungen;
+		List<Stein> Matrix; // je Zeile ein Stein in einer Lage an einem Ort
+		Node Kopf;
+		Stein[] Steine;
+		EineLoesung Loesung;
+		int Schritte;
+		int sekunden, minuten, stunden;
+		string seconds, minutes, hours;
+		Splash splash1 = new Splash();
+
+		public Form1()
+		{
+			InitializeComponent();
+		}
+		#endregion
+
+		// Spielfeld aufbauen und zeichnen
+		#region Spielfeld
+
+		// alle Schichten nebeneinander, je vier in einer Reihe; button1 gibt Ort und Größe des ersten Feldes,
+		// abstandX und abstandY den Abstand zwischen den Feldern
+		public void anzeige(int abstandX, int abstandY)
+		{
+			for (int i = 0; i < Welt.Buttonanzahl; i++)
+			{
+				int spalte = i % Welt.Spaltenanzahl;
+				int zeile = i / Welt.Spaltenanzahl % Welt.Zeilenanzahl;
+				int schicht = i / (Welt.Spaltenanzahl * Welt.Zeilenanzahl);
+				Buttons[i] = new Button();
+				Buttons[i].Size = button1.Size;
+				Buttons[i].Left = button1.Left + (schicht % 4 * (Welt.Spaltenanzahl + 1) + spalte) * (button1.Width + abstandX);
+				Buttons[i].Top = button1.Top + (schicht / 4 * (Welt.Zeilenanzahl + 1) + zeile) * (button1.Height + abstandY);
+				Buttons[i].Tag = i;
+				Buttons[i].Click += new EventHandler(Feld_Click);
+			}
+			Controls.AddRange(Buttons);
+			clear2();
+		}
+
+		private void Feld_Click(object sender, EventArgs e)
+		{
+			if (LoesenIstFertig)
+			{
+				int i = (int)((Button)sender).Tag;
+				Spielfeld[i] = !Spielfeld[i];
+				AnzahlGesetzterFelder += Spielfeld[i] ? 1 : -1;
+				lbl_gesetzte_Felder.Text = AnzahlGesetzterFelder.ToString();
+				lbl_gesetzte_Felder.ForeColor = AnzahlGesetzterFelder == 145 ? Color.Green : Color.DarkRed;
+				clear2();
+			}
+		}
+
+		public void clear()
+		{
+			Spielfeld = new bool[Welt.Buttonanzahl];
+			AnzahlGesetzterFelder = 0;
+			lbl_gesetzte_Felder.Text = "0";
+			lbl_gesetzte_Felder.ForeColor = Color.DarkRed;
+			clear2();
+		}
+
+		public void clear2()
+		{
+			for (int i = 0; i < Welt.Buttonanzahl; i++)
+			{
+				Buttons[i].BackColor = Spielfeld[i] ? Color.DimGray : Color.White;
+			}
+		}
+		#endregion
+
 		// Beispiel Figuren laden 
 		#region Beispielfigur Loader
 
@@ -122,6 +205,7 @@ namespace Pentakubus
 				if (saved.Filter.Length > 0)
 				{
 					StreamWriter sw = File.CreateText(saved.FileName);
+					sw.NewLine = "\r\n";
 
 					sw.WriteLine("" + output);
 
@@ -491,6 +575,166 @@ namespace Pentakubus
 				}
 		#endregion
 
+		// Dancing Links
+		#region Loeser
+
+		public void matrixErzeugen()
+		{
+			Matrix = new List<Stein>();
+			Loesungen = new List<EineLoesung>();
+			Steine = new Stein[29];
+			for (int nummer = 0; nummer < 29; nummer++)
+			{
+				Steine[nummer] = new Stein(nummer, null);
+				HashSet<string> lagen = new HashSet<string>();
+				// drehung: je zwei Bit, wie oft um die Spalten-, Zeilen- und Schichtachse gedreht wird
+				for (int drehung = 0; drehung < 64; drehung++)
+				{
+					int[][] wuerfel = new int[5][];
+					for (int n = 0; n < 5; n++)
+					{
+						wuerfel[n] = new int[3];
+						for (int a = 0; a < 3; a++)
+						{
+							wuerfel[n][a] = Stein.Formen[nummer][n * 4 + a] - '0';
+						}
+						for (int a = 0; a < 3; a++)
+						{
+							for (int r = 0; r < (drehung >> (2 * a) & 3); r++)
+							{
+								int hilf = wuerfel[n][(a + 1) % 3];
+								wuerfel[n][(a + 1) % 3] = -wuerfel[n][(a + 2) % 3];
+								wuerfel[n][(a + 2) % 3] = hilf;
+							}
+						}
+					}
+					for (int a = 0; a < 3; a++)
+					{
+						int kleinste = wuerfel.Min(w => w[a]);
+						foreach (int[] w in wuerfel)
+						{
+							w[a] -= kleinste;
+						}
+					}
+					if (!lagen.Add(string.Join(" ", wuerfel.Select(w => "" + w[0] + w[1] + w[2]).OrderBy(w => w))))
+					{
+						continue;
+					}
+					for (int start = 0; start < Welt.Buttonanzahl; start++)
+					{
+						int[] felder = new int[5];
+						bool passt = true;
+						for (int n = 0; n < 5 && passt; n++)
+						{
+							int spalte = start % Welt.Spaltenanzahl + wuerfel[n][0];
+							int zeile = start / Welt.Spaltenanzahl % Welt.Zeilenanzahl + wuerfel[n][1];
+							int schicht = start / (Welt.Spaltenanzahl * Welt.Zeilenanzahl) + wuerfel[n][2];
+							felder[n] = (schicht * Welt.Zeilenanzahl + zeile) * Welt.Spaltenanzahl + spalte;
+							passt = spalte < Welt.Spaltenanzahl && zeile < Welt.Zeilenanzahl && schicht < Welt.Schichtenanzahl && Spielfeld[felder[n]];
+						}
+						if (passt)
+						{
+							Matrix.Add(new Stein(nummer, felder));
+						}
+					}
+				}
+			}
+			Loesung = new EineLoesung(Steine[0], Steine[1], Steine[2], Steine[3], Steine[4], Steine[5], Steine[6],
+									  Steine[7], Steine[8], Steine[9], Steine[10], Steine[11], Steine[12], Steine[13],
+									  Steine[14], Steine[15], Steine[16], Steine[17], Steine[18], Steine[19], Steine[20],
+									  Steine[21], Steine[22], Steine[23], Steine[24], Steine[25], Steine[26], Steine[27],
+									  Steine[28]);
+		}
+
+		// Spalten: die 29 Steine, dann je gesetztes Feld i die Spalte 29 + i
+		public void knotenErzeugen()
+		{
+			Kopf = new Node();
+			Node[] spalten = new Node[29 + Welt.Buttonanzahl];
+			for (int i = 0; i < spalten.Length; i++)
+			{
+				if (i < 29 || Spielfeld[i - 29])
+				{
+					spalten[i] = new Node();
+					Kopf.Einfuegen(spalten[i]);
+				}
+			}
+			for (int zeile = 0; zeile < Matrix.Count; zeile++)
+			{
+				Node erster = new Node(spalten[Matrix[zeile].Nummer], zeile);
+				foreach (int feld in Matrix[zeile].Felder)
+				{
+					erster.Einfuegen(new Node(spalten[29 + feld], zeile));
+				}
+			}
+		}
+
+		// Algorithmus X: LoesungenNode[tiefe] ist die Zeile, die in dieser Tiefe gewählt ist
+		public void solve(int tiefe = 0)
+		{
+			if (++Schritte % 1000 == 0)
+			{
+				Application.DoEvents();
+				if (IsDisposed)
+				{
+					// während der Suche beendet; Mono hat in DoEvents die Aufforderung zum Beenden schon verbraucht
+					Environment.Exit(0);
+				}
+			}
+			if (Kopf.Rechts == Kopf)
+			{
+				for (int i = 0; i < tiefe; i++)
+				{
+					Stein gewaehlt = Matrix[LoesungenNode[i].Zeile];
+					Steine[gewaehlt.Nummer].Felder = gewaehlt.Felder;
+				}
+				Loesungen.Add(Loesung.copy());
+				AnzahlLoesungen++;
+				lblLoesungenGefunden.Text = AnzahlLoesungen.ToString();
+				return;
+			}
+			Node spalte = Kopf.Rechts;
+			for (Node j = spalte.Rechts; j != Kopf; j = j.Rechts)
+			{
+				if (j.Anzahl < spalte.Anzahl)
+				{
+					spalte = j;
+				}
+			}
+			spalte.abdecken();
+			for (Node zeile = spalte.Unten; zeile != spalte && !Stop; zeile = zeile.Unten)
+			{
+				LoesungenNode[tiefe] = zeile;
+				for (Node j = zeile.Rechts; j != zeile; j = j.Rechts)
+				{
+					j.Spalte.abdecken();
+				}
+				solve(tiefe + 1);
+				for (Node j = zeile.Links; j != zeile; j = j.Links)
+				{
+					j.Spalte.aufdecken();
+				}
+			}
+			spalte.aufdecken();
+		}
+
+		public void LoesungAnzeigen(int nummer)
+		{
+			EineLoesung l = Loesungen[nummer];
+			foreach (Stein stein in new Stein[] { l.Stein1, l.Stein2, l.Stein3, l.Stein4, l.Stein5, l.Stein6, l.Stein7,
+												   l.Stein8, l.Stein9, l.Stein10, l.Stein11, l.Stein12, l.Stein13, l.Stein14,
+												   l.Stein15, l.Stein16, l.Stein17, l.Stein18, l.Stein19, l.Stein20, l.Stein21,
+												   l.Stein22, l.Stein23, l.Stein24, l.Stein25, l.Stein26, l.Stein27, l.Stein28,
+												   l.Stein29 })
+			{
+				foreach (int feld in stein.Felder)
+				{
+					Buttons[feld].BackColor = stein.Farbe;
+				}
+			}
+		}
+		#endregion
+
 		// Splash Screen Methode
 		#region Splash Screen Methode
 		private void Form1_Load(object sender, EventArgs e)
@@ -499,8 +743,8 @@ namespace Pentakubus
 			t.Start();
 			anzeige(1, 1);
 			button1.Text = "";
-			splash1.Close();
-			t.Abort();
+			splash1.Invoke(new MethodInvoker(splash1.Close));
+			t.Join();
 
 		}
 
