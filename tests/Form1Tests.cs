@@ -109,6 +109,9 @@ public class Form1Tests
             Klick(form, "btnoben");
             Klick(form, "btnoben");
             Assert.Equal(0, form.AnzahlGesetzterFelder);
+            Klick(form, "btnbeispielfigur1");
+            Klick(form, "btnrunter");
+            Assert.Equal(Color.DarkRed, form.Controls["lbl_gesetzte_Felder"].ForeColor);
         }
     }
 

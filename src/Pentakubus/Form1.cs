@@ -67,7 +67,6 @@ namespace Pentakubus
 				Spielfeld[i] = !Spielfeld[i];
 				AnzahlGesetzterFelder += Spielfeld[i] ? 1 : -1;
 				lbl_gesetzte_Felder.Text = AnzahlGesetzterFelder.ToString();
-				lbl_gesetzte_Felder.ForeColor = AnzahlGesetzterFelder == 145 ? Color.Green : Color.DarkRed;
 				clear2();
 			}
 		}
@@ -77,7 +76,6 @@ namespace Pentakubus
 			Spielfeld = new bool[Welt.Buttonanzahl];
 			AnzahlGesetzterFelder = 0;
 			lbl_gesetzte_Felder.Text = "0";
-			lbl_gesetzte_Felder.ForeColor = Color.DarkRed;
 			clear2();
 		}
 
@@ -87,6 +85,8 @@ namespace Pentakubus
 			{
 				Buttons[i].BackColor = Spielfeld[i] ? Color.DimGray : Color.White;
 			}
+			// auch nach dem Verschieben: grün nur bei genau 145 gesetzten Feldern
+			lbl_gesetzte_Felder.ForeColor = AnzahlGesetzterFelder == 145 ? Color.Green : Color.DarkRed;
 		}
 		#endregion
 
