@@ -26,11 +26,11 @@ public class Form1Tests
         return form.Controls[name].Text;
     }
 
-    // klickt den Knopf, sobald der Timer tickt, also während der Suche oder eines Meldungsfensters
-    static void SpaeterKlicken(Form1 form, string name, int ms)
+    // tut es, sobald der Timer tickt: während der Suche oder während ein Meldungsfenster offen ist
+    static void Spaeter(int ms, System.Action tun)
     {
         Timer timer = new Timer { Interval = ms };
-        timer.Tick += (s, e) => { timer.Stop(); Klick(form, name); };
+        timer.Tick += (s, e) => { timer.Stop(); tun(); };
         timer.Start();
     }
 
@@ -138,9 +138,7 @@ public class Form1Tests
         {
             form.Buttons[0].PerformClick();
             Form meldung = null;
-            Timer timer = new Timer { Interval = 300 };
-            timer.Tick += (s, e) => { timer.Stop(); meldung = Application.OpenForms.Cast<Form>().Last(); meldung.Close(); };
-            timer.Start();
+            Spaeter(300, () => { meldung = Application.OpenForms.Cast<Form>().Last(); meldung.Close(); });
             Klick(form, "btnloesung");
             Assert.NotSame(form, meldung);
             Assert.Null(form.Loesungen);
@@ -179,7 +177,7 @@ public class Form1Tests
         using (Form1 form = Zeigen())
         {
             Klick(form, "btnbeispielfigur1");
-            SpaeterKlicken(form, "btnloesung", 2500);
+            Spaeter(2500, () => Klick(form, "btnloesung"));
             Klick(form, "btnloesung");
             int n = form.AnzahlLoesungen;
             Assert.True(n > 1);
