@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Pentakubus;
 using Xunit;
@@ -42,6 +43,23 @@ public class Form1Tests
             Assert.Equal(1280, form.Buttons.Select(b => b.Location).Distinct().Count());
             Assert.All(form.Buttons, b => Assert.True(form.ClientRectangle.Contains(b.Bounds) && b.BackColor == Color.White));
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is Splash);
+        }
+        // ein Startbild, dessen Fenster erst nach dem Spielfeld entsteht
+        Form1 spaet = new Form1();
+        typeof(Form1).GetField("splash1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(spaet, new LangsamerSplash());
+        using (spaet)
+        {
+            spaet.Show();
+            Assert.True(spaet.Visible);
+        }
+    }
+
+    class LangsamerSplash : Splash
+    {
+        protected override void CreateHandle()
+        {
+            System.Threading.Thread.Sleep(1500);
+            base.CreateHandle();
         }
     }
 

@@ -743,6 +743,7 @@ namespace Pentakubus
 			t.Start();
 			anzeige(1, 1);
 			button1.Text = "";
+			System.Threading.SpinWait.SpinUntil(() => splash1.IsHandleCreated);
 			splash1.Invoke(new MethodInvoker(splash1.Close));
 			t.Join();
 
