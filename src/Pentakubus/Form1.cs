@@ -316,10 +316,10 @@ namespace Pentakubus
 		{
 			if (LoesenIstFertig)
 			{
-				bool[] holder = new bool[1280];
+				bool[] holder = new bool[Welt.Buttonanzahl];
 
 
-				for (int i = 0; i < 1280; i++)
+				for (int i = 0; i < Welt.Buttonanzahl; i++)
 				{
 					if (((i + 1) % (Welt.Spaltenanzahl * Welt.Zeilenanzahl)) > Welt.Spaltenanzahl || ((i + 1) % (Welt.Spaltenanzahl * Welt.Zeilenanzahl)) == 0)
 					{
@@ -327,13 +327,13 @@ namespace Pentakubus
 					}
 				}
 
-				for (int i = 0; i < 1280; i++)
+				for (int i = 0; i < Welt.Buttonanzahl; i++)
 				{
 					Spielfeld[i] = holder[i];
 				}
 
 				AnzahlGesetzterFelder = 0;
-				for (int i = 0; i < 1280; i++)
+				for (int i = 0; i < Welt.Buttonanzahl; i++)
 				{
 					if (Spielfeld[i])
 					{
@@ -350,10 +350,10 @@ namespace Pentakubus
 		{
 			if (LoesenIstFertig)
 			{
-				bool[] holder = new bool[1280];
+				bool[] holder = new bool[Welt.Buttonanzahl];
 
 
-				for (int i = 0; i < 1280; i++)
+				for (int i = 0; i < Welt.Buttonanzahl; i++)
 				{
 					if (((i + 1) % Welt.Spaltenanzahl) != 0)
 					{
@@ -361,13 +361,13 @@ namespace Pentakubus
 					}
 				}
 
-				for (int i = 0; i < 1280; i++)
+				for (int i = 0; i < Welt.Buttonanzahl; i++)
 				{
 					Spielfeld[i] = holder[i];
 				}
 
 				AnzahlGesetzterFelder = 0;
-				for (int i = 0; i < 1280; i++)
+				for (int i = 0; i < Welt.Buttonanzahl; i++)
 				{
 					if (Spielfeld[i])
 					{
@@ -384,10 +384,10 @@ namespace Pentakubus
 		{
 			if (LoesenIstFertig)
 			{
-				bool[] holder = new bool[1280];
+				bool[] holder = new bool[Welt.Buttonanzahl];
 
 
-				for (int i = 0; i < 1280 - Welt.Spaltenanzahl; i++)
+				for (int i = 0; i < Welt.Buttonanzahl - Welt.Spaltenanzahl; i++)
 				{
 					if (i % (Welt.Spaltenanzahl * Welt.Zeilenanzahl) < (Welt.Spaltenanzahl * Welt.Zeilenanzahl) - Welt.Spaltenanzahl)
 					{
@@ -395,13 +395,13 @@ namespace Pentakubus
 					}
 				}
 
-				for (int i = 0; i < 1280; i++)
+				for (int i = 0; i < Welt.Buttonanzahl; i++)
 				{
 					Spielfeld[i] = holder[i];
 				}
 
 				AnzahlGesetzterFelder = 0;
-				for (int i = 0; i < 1280; i++)
+				for (int i = 0; i < Welt.Buttonanzahl; i++)
 				{
 					if (Spielfeld[i])
 					{
@@ -418,10 +418,10 @@ namespace Pentakubus
 		{
 			if (LoesenIstFertig)
 			{
-				bool[] holder = new bool[1280];
+				bool[] holder = new bool[Welt.Buttonanzahl];
 
 
-				for (int i = 0; i < 1280; i++)
+				for (int i = 0; i < Welt.Buttonanzahl; i++)
 				{
 					if ((i % Welt.Spaltenanzahl) != 0)
 					{
@@ -429,13 +429,13 @@ namespace Pentakubus
 					}
 				}
 
-				for (int i = 0; i < 1280; i++)
+				for (int i = 0; i < Welt.Buttonanzahl; i++)
 				{
 					Spielfeld[i] = holder[i];
 				}
 
 				AnzahlGesetzterFelder = 0;
-				for (int i = 0; i < 1280; i++)
+				for (int i = 0; i < Welt.Buttonanzahl; i++)
 				{
 					if (Spielfeld[i])
 					{
@@ -452,24 +452,24 @@ namespace Pentakubus
 		{
 			if (LoesenIstFertig)
 			{
-				bool[] holder = new bool[1280];
+				bool[] holder = new bool[Welt.Buttonanzahl];
 
 
-				for (int i = 0; i < 1280; i++)
+				for (int i = 0; i < Welt.Buttonanzahl; i++)
 				{
-					if (i < 1280 - (Welt.Spaltenanzahl*Welt.Zeilenanzahl))
+					if (i < Welt.Buttonanzahl - (Welt.Spaltenanzahl*Welt.Zeilenanzahl))
 					{
 						holder[i + (Welt.Spaltenanzahl * Welt.Zeilenanzahl)] = Spielfeld[i];
 					}
 				}
 
-				for (int i = 0; i < 1280; i++)
+				for (int i = 0; i < Welt.Buttonanzahl; i++)
 				{
 					Spielfeld[i] = holder[i];
 				}
 
 				AnzahlGesetzterFelder = 0;
-				for (int i = 0; i < 1280; i++)
+				for (int i = 0; i < Welt.Buttonanzahl; i++)
 				{
 					if (Spielfeld[i])
 					{
@@ -486,10 +486,10 @@ namespace Pentakubus
 		{
 			if (LoesenIstFertig)
 			{
-				bool[] holder = new bool[1280];
+				bool[] holder = new bool[Welt.Buttonanzahl];
 
 
-				for (int i = 0; i < 1280; i++)
+				for (int i = 0; i < Welt.Buttonanzahl; i++)
 				{
 					if ((i+1) > (Welt.Spaltenanzahl * Welt.Zeilenanzahl))
 					{
@@ -497,13 +497,13 @@ namespace Pentakubus
 					}
 				}
 
-				for (int i = 0; i < 1280; i++)
+				for (int i = 0; i < Welt.Buttonanzahl; i++)
 				{
 					Spielfeld[i] = holder[i];
 				}
 
 				AnzahlGesetzterFelder = 0;
-				for (int i = 0; i < 1280; i++)
+				for (int i = 0; i < Welt.Buttonanzahl; i++)
 				{
 					if (Spielfeld[i])
 					{
