@@ -72,7 +72,7 @@ namespace Pentakubus
             Stein Stein14 = this.Stein14.copy();
             Stein Stein15 = this.Stein15.copy();
 
-            Stein Stein016 = this.Stein16.copy();
+            Stein Stein16 = this.Stein16.copy();
             Stein Stein17 = this.Stein17.copy();
             Stein Stein18 = this.Stein18.copy();
             Stein Stein19 = this.Stein19.copy();
@@ -87,13 +87,11 @@ namespace Pentakubus
             Stein Stein28 = this.Stein28.copy();
             Stein Stein29 = this.Stein29.copy();
 
-            EineLoesung LoesungHilf = new EineLoesung(Stein01, Stein02, Stein03, Stein04, Stein05, Stein06, Stein07,
-                                                      Stein08, Stein09, Stein10, Stein11, Stein12, Stein13, Stein14,
-                                                      Stein15, Stein016, Stein17, Stein18, Stein19, Stein20, Stein21,
-                                                      Stein22, Stein23, Stein24, Stein25, Stein26, Stein27, Stein28,
-                                                      Stein29);
-
-            return LoesungHilf;
+            return new EineLoesung(Stein01, Stein02, Stein03, Stein04, Stein05, Stein06, Stein07,
+                                   Stein08, Stein09, Stein10, Stein11, Stein12, Stein13, Stein14,
+                                   Stein15, Stein16, Stein17, Stein18, Stein19, Stein20, Stein21,
+                                   Stein22, Stein23, Stein24, Stein25, Stein26, Stein27, Stein28,
+                                   Stein29);
         }
 
     }
