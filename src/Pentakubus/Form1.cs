@@ -207,7 +207,7 @@ namespace Pentakubus
 					StreamWriter sw = File.CreateText(saved.FileName);
 					sw.NewLine = "\r\n";
 
-					sw.WriteLine("" + output);
+					sw.WriteLine(output);
 
 					sw.Close();
 
