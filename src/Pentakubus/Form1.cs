@@ -98,9 +98,7 @@ namespace Pentakubus
 			clear();
 			for (int i = 0; i < Welt.Buttonanzahl; i++)
 			{
-				string characterfigur = Convert.ToString((figur[i]));
-
-				if (characterfigur.Equals("1"))
+				if (figur[i] == '1')
 				{
 					Spielfeld[i] = true;
 					AnzahlGesetzterFelder++;
@@ -149,9 +147,7 @@ namespace Pentakubus
 					clear();
 					for (int i = 0; i < Welt.Buttonanzahl; i++)
 					{
-						string characterfigur = Convert.ToString((dateiinhalt[i]));
-
-						if (characterfigur.Equals("1"))
+						if (dateiinhalt[i] == '1')
 						{
 							Spielfeld[i] = true;
 							AnzahlGesetzterFelder++;
