@@ -56,7 +56,7 @@ namespace Pentakubus
 				Buttons[i].Click += new EventHandler(Feld_Click);
 			}
 			Controls.AddRange(Buttons);
-			clear2();
+			spielfeldZeichnen();
 		}
 
 		private void Feld_Click(object sender, EventArgs e)
@@ -67,7 +67,7 @@ namespace Pentakubus
 				Spielfeld[i] = !Spielfeld[i];
 				AnzahlGesetzterFelder += Spielfeld[i] ? 1 : -1;
 				lbl_gesetzte_Felder.Text = AnzahlGesetzterFelder.ToString();
-				clear2();
+				spielfeldZeichnen();
 			}
 		}
 
@@ -76,10 +76,10 @@ namespace Pentakubus
 			Spielfeld = new bool[Welt.Buttonanzahl];
 			AnzahlGesetzterFelder = 0;
 			lbl_gesetzte_Felder.Text = "0";
-			clear2();
+			spielfeldZeichnen();
 		}
 
-		public void clear2()
+		public void spielfeldZeichnen()
 		{
 			for (int i = 0; i < Welt.Buttonanzahl; i++)
 			{
@@ -111,7 +111,7 @@ namespace Pentakubus
 
 				
 			}
-			clear2();
+			spielfeldZeichnen();
 
 			lbl_gesetzte_Felder.Text = AnzahlGesetzterFelder.ToString();
 			if (AnzahlGesetzterFelder == 145)
@@ -157,7 +157,7 @@ namespace Pentakubus
 							Spielfeld[i] = false;
 						}
 					}
-					clear2();
+					spielfeldZeichnen();
 
 					lbl_gesetzte_Felder.Text = AnzahlGesetzterFelder.ToString();
 					if (AnzahlGesetzterFelder == 145)
@@ -230,7 +230,7 @@ namespace Pentakubus
 				if (AnzahlGesetzterFelder != 145)
 				{
 					MessageBox.Show(" Die Anzahl gesetzter Felder muss 145 betragen!");
-					clear2();
+					spielfeldZeichnen();
 				}else{
 					loesung();
 					}
@@ -337,7 +337,7 @@ namespace Pentakubus
 					}
 				}
 				lbl_gesetzte_Felder.Text = AnzahlGesetzterFelder.ToString();
-				clear2();
+				spielfeldZeichnen();
 
 			}
 		}
@@ -371,7 +371,7 @@ namespace Pentakubus
 					}
 				}
 				lbl_gesetzte_Felder.Text = AnzahlGesetzterFelder.ToString();
-				clear2();
+				spielfeldZeichnen();
 
 			}
 		}
@@ -405,7 +405,7 @@ namespace Pentakubus
 					}
 				}
 				lbl_gesetzte_Felder.Text = AnzahlGesetzterFelder.ToString();
-				clear2();
+				spielfeldZeichnen();
 
 			}
 		}
@@ -439,7 +439,7 @@ namespace Pentakubus
 					}
 				}
 				lbl_gesetzte_Felder.Text = AnzahlGesetzterFelder.ToString();
-				clear2();
+				spielfeldZeichnen();
 
 			}
 		}
@@ -473,7 +473,7 @@ namespace Pentakubus
 					}
 				}
 				lbl_gesetzte_Felder.Text = AnzahlGesetzterFelder.ToString();
-				clear2();
+				spielfeldZeichnen();
 
 			}
 		}
@@ -507,7 +507,7 @@ namespace Pentakubus
 					}
 				}
 				lbl_gesetzte_Felder.Text = AnzahlGesetzterFelder.ToString();
-				clear2();
+				spielfeldZeichnen();
 
 			}
 		}
@@ -517,7 +517,7 @@ namespace Pentakubus
 		#region loesung
 		public void loesung()
 		{
-			clear2();
+			spielfeldZeichnen();
 				btnloesung.BackColor = Color.Yellow;
 				LoesenIstFertig = false;
 				btnVor.Visible = false;
